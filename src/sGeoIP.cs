@@ -1,0 +1,99 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Newtonsoft.Json.Linq;
+using MaxMind.Db;
+using System.IO;
+namespace sGeoIP2Com
+{
+	public class sGeoIP
+	{
+		
+		public string DBFilePath;
+		
+		public Newtonsoft.Json.Linq.JToken response;
+		
+		public string lang;
+		
+		public sGeoIP()
+		{
+			this.DBFilePath = "";
+			this.response = null;
+			this.lang = "jp";
+		}
+		/// <summary>
+		/// Opens the database file for every call and reads the record for the address text in str.
+		/// The stream is closed only on success, so an exception from Find leaves it open, and a
+		/// null record makes the final ToString throw.
+		/// </summary>
+		public string Execute(string str)
+		{
+			string result;
+			FileStream file = default(FileStream);
+			file = new FileStream(DBFilePath, FileMode.Open, FileAccess.Read);
+			Reader rd = new Reader(file);
+			this.response = rd.Find(str);
+			file.Close();
+			result = this.response.ToString();
+			return result;
+		}
+		
+		public override string ToString()
+		{
+			string result;
+			string str = "";
+			if (this.response != null) {
+				// Each line is "path=value" or "path is NoData", ending in CRLF. Before any
+				// successful Execute, the result is empty.
+				str = str + this.GeoIPSub0("country.iso_code") + "\r\n";
+				str = str + this.GeoIPSub0("country.names." + this.lang) + "\r\n";
+				str = str + this.GeoIPSub0("city.names." + this.lang) + "\r\n";
+				str = str + this.GeoIPSub0("location.latitude") + "\r\n";
+				str = str + this.GeoIPSub0("location.longitude") + "\r\n";
+			}
+			result = str;
+			return result;
+		}
+		private string GeoIPSub0(string Path)
+		{
+			string result;
+			string str = this.GeoIPSub(Path);
+			if ((str != null) && (Operators.CompareString(str, string.Empty, false) != 0 && 0 < str.Length)) {
+				str = Path + "=" + str;
+			} else {
+				str = Path + " is NoData";
+			}
+			result = str;
+			return result;
+		}
+		
+		public string GetProperty(string Path)
+		{
+			string result;
+			result = this.GeoIPSub(Path);
+			return result;
+		}
+		/// <summary>
+		/// Returns null when there is no record or the path is missing. A value that is present but
+		/// empty returns an empty string.
+		/// </summary>
+		private string GeoIPSub(string Path)
+		{
+			string result;
+			Newtonsoft.Json.Linq.JToken geo = default(Newtonsoft.Json.Linq.JToken);
+			string str = default(string);
+			if (this.response != null) {
+				
+				geo = this.response.SelectToken(Path);
+				// The assignment in this branch does not affect the result, because str stays
+				// null.
+				if ((object)geo == null) {
+					geo = (Newtonsoft.Json.Linq.JToken)"";
+				} else {
+					str = geo.ToString();
+				}
+			}
+			result = str;
+			return result;
+		}
+	}
+}
