@@ -1,0 +1,44 @@
+using Newtonsoft.Json.Linq;
+using Xunit;
+namespace sGeoIP2Com.Tests
+{
+	public class sGeoIPTests
+	{
+		private static sGeoIP Open(string lang)
+		{
+			sGeoIP result = new sGeoIP();
+			result.DBFilePath = "GeoIP2-City-Test.mmdb";
+			result.lang = lang;
+			return result;
+		}
+		
+		[Fact]
+		public void ExecuteGivesTheRecordAsJson()
+		{
+			string json = Open("en").Execute("81.2.69.160");
+			Assert.Equal("London", (string)JToken.Parse(json).SelectToken("city.names.en"));
+		}
+		
+		[Fact]
+		public void ToStringGivesFiveLinesWithNoDataForMissingAndEmptyValues()
+		{
+			sGeoIP geo = Open("en");
+			Assert.Equal("", geo.ToString());
+			geo.Execute("81.2.69.160");
+			Assert.Equal("country.iso_code=GB\r\ncountry.names.en=United Kingdom\r\ncity.names.en=London\r\nlocation.latitude=51.5142\r\nlocation.longitude=-0.0931\r\n", geo.ToString());
+			geo.Execute("175.16.199.1");
+			Assert.Equal("country.iso_code=CN\r\ncountry.names.en=China\r\ncity.names.en is NoData\r\nlocation.latitude is NoData\r\nlocation.longitude is NoData\r\n", geo.ToString());
+		}
+		
+		[Fact]
+		public void GetPropertyGivesValueNullForMissingPathEmptyForEmptyValue()
+		{
+			sGeoIP geo = Open("en");
+			geo.Execute("81.2.69.160");
+			Assert.Equal("England", geo.GetProperty("subdivisions[0].names.en"));
+			Assert.Null(geo.GetProperty("postal.code"));
+			geo.Execute("175.16.199.1");
+			Assert.Equal("", geo.GetProperty("city.names.en"));
+		}
+	}
+}
