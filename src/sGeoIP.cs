@@ -22,8 +22,8 @@ namespace sGeoIP2Com
 		}
 		/// <summary>
 		/// Opens the database file for every call and reads the record for the address text in str.
-		/// The stream is closed only on success, so an exception from Find leaves it open, and a
-		/// null record makes the final ToString throw.
+		/// The stream is closed only on success, so an exception from Find leaves it open. With no
+		/// record, the result is empty.
 		/// </summary>
 		public string Execute(string str)
 		{
@@ -33,7 +33,7 @@ namespace sGeoIP2Com
 			Reader rd = new Reader(file);
 			this.response = rd.Find(str);
 			file.Close();
-			result = this.response.ToString();
+			result = (this.response == null) ? "" : this.response.ToString();
 			return result;
 		}
 		

@@ -20,6 +20,16 @@ namespace sGeoIP2Com.Tests
 		}
 		
 		[Fact]
+		public void ExecuteWithNoRecordGivesEmptyAndAnInvalidAddressThrows()
+		{
+			sGeoIP geo = Open("en");
+			Assert.Equal("", geo.Execute("9.9.9.9"));
+			Assert.Equal("", geo.ToString());
+			Assert.Null(geo.GetProperty("country.iso_code"));
+			Assert.Throws<System.FormatException>(() => geo.Execute("not an address"));
+		}
+		
+		[Fact]
 		public void ToStringGivesFiveLinesWithNoDataForMissingAndEmptyValues()
 		{
 			sGeoIP geo = Open("en");
