@@ -18,7 +18,7 @@ namespace sGeoIP2Com
 		{
 			this.DBFilePath = "";
 			this.response = null;
-			this.lang = "jp";
+			this.lang = "ja";
 		}
 		/// <summary>
 		/// Opens the database file for every call and reads the record for the address text in str.

@@ -32,10 +32,12 @@ namespace sGeoIP2Com.Tests
 		[Fact]
 		public void ToStringGivesFiveLinesWithNoDataForMissingAndEmptyValues()
 		{
-			sGeoIP geo = Open("en");
+			sGeoIP geo = new sGeoIP();
+			geo.DBFilePath = "GeoIP2-City-Test.mmdb";
 			Assert.Equal("", geo.ToString());
 			geo.Execute("81.2.69.160");
-			Assert.Equal("country.iso_code=GB\r\ncountry.names.en=United Kingdom\r\ncity.names.en=London\r\nlocation.latitude=51.5142\r\nlocation.longitude=-0.0931\r\n", geo.ToString());
+			Assert.Equal("country.iso_code=GB\r\ncountry.names.ja=イギリス\r\ncity.names.ja=ロンドン\r\nlocation.latitude=51.5142\r\nlocation.longitude=-0.0931\r\n", geo.ToString());
+			geo = Open("en");
 			geo.Execute("175.16.199.1");
 			Assert.Equal("country.iso_code=CN\r\ncountry.names.en=China\r\ncity.names.en is NoData\r\nlocation.latitude is NoData\r\nlocation.longitude is NoData\r\n", geo.ToString());
 		}
