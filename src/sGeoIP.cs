@@ -22,8 +22,7 @@ namespace sGeoIP2Com
 		}
 		/// <summary>
 		/// Opens the database file for every call and reads the record for the address text in str.
-		/// The stream is closed only on success, so an exception from Find leaves it open. With no
-		/// record, the result is empty.
+		/// The stream is closed even when Find throws. With no record, the result is empty.
 		/// </summary>
 		public string Execute(string str)
 		{
@@ -31,8 +30,11 @@ namespace sGeoIP2Com
 			FileStream file = default(FileStream);
 			file = new FileStream(DBFilePath, FileMode.Open, FileAccess.Read);
 			Reader rd = new Reader(file);
-			this.response = rd.Find(str);
-			file.Close();
+			try {
+				this.response = rd.Find(str);
+			} finally {
+				file.Close();
+			}
 			result = (this.response == null) ? "" : this.response.ToString();
 			return result;
 		}
