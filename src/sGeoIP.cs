@@ -46,19 +46,19 @@ namespace sGeoIP2Com
 			if (this.response != null) {
 				// Each line is "path=value" or "path is NoData", ending in CRLF. Before any
 				// successful Execute, the result is empty.
-				str = str + this.GeoIPSub0("country.iso_code") + "\r\n";
-				str = str + this.GeoIPSub0("country.names." + this.lang) + "\r\n";
-				str = str + this.GeoIPSub0("city.names." + this.lang) + "\r\n";
-				str = str + this.GeoIPSub0("location.latitude") + "\r\n";
-				str = str + this.GeoIPSub0("location.longitude") + "\r\n";
+				str = str + this.FormatSummaryLine("country.iso_code") + "\r\n";
+				str = str + this.FormatSummaryLine("country.names." + this.lang) + "\r\n";
+				str = str + this.FormatSummaryLine("city.names." + this.lang) + "\r\n";
+				str = str + this.FormatSummaryLine("location.latitude") + "\r\n";
+				str = str + this.FormatSummaryLine("location.longitude") + "\r\n";
 			}
 			result = str;
 			return result;
 		}
-		private string GeoIPSub0(string Path)
+		private string FormatSummaryLine(string Path)
 		{
 			string result;
-			string str = this.GeoIPSub(Path);
+			string str = this.SelectValue(Path);
 			if ((str != null) && (Operators.CompareString(str, string.Empty, false) != 0 && 0 < str.Length)) {
 				str = Path + "=" + str;
 			} else {
@@ -71,14 +71,14 @@ namespace sGeoIP2Com
 		public string GetProperty(string Path)
 		{
 			string result;
-			result = this.GeoIPSub(Path);
+			result = this.SelectValue(Path);
 			return result;
 		}
 		/// <summary>
 		/// Returns null when there is no record or the path is missing. A value that is present but
 		/// empty returns an empty string.
 		/// </summary>
-		private string GeoIPSub(string Path)
+		private string SelectValue(string Path)
 		{
 			string result;
 			Newtonsoft.Json.Linq.JToken geo = default(Newtonsoft.Json.Linq.JToken);
