@@ -27,8 +27,7 @@ namespace sGeoIP2Com
 		public string Execute(string str)
 		{
 			string result;
-			FileStream file = default(FileStream);
-			file = new FileStream(DBFilePath, FileMode.Open, FileAccess.Read);
+			FileStream file = new FileStream(DBFilePath, FileMode.Open, FileAccess.Read);
 			Reader rd = new Reader(file);
 			try {
 				this.response = rd.Find(str);
@@ -88,8 +87,8 @@ namespace sGeoIP2Com
 				geo = this.response.SelectToken(Path);
 				// The assignment in this branch does not affect the result, because str stays
 				// null.
-				if ((object)geo == null) {
-					geo = (Newtonsoft.Json.Linq.JToken)"";
+				if (geo == null) {
+					geo = "";
 				} else {
 					str = geo.ToString();
 				}
