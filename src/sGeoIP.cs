@@ -1,5 +1,3 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Newtonsoft.Json.Linq;
 using MaxMind.Db;
 using System.IO;
@@ -58,7 +56,7 @@ namespace sGeoIP2Com
 		{
 			string result;
 			string str = this.SelectValue(Path);
-			if ((str != null) && (Operators.CompareString(str, string.Empty, false) != 0 && 0 < str.Length)) {
+			if (!string.IsNullOrEmpty(str)) {
 				str = Path + "=" + str;
 			} else {
 				str = Path + " is NoData";
